@@ -1,0 +1,4 @@
+public class MainPanel : UIBase
+{
+    public ScGame _scGame;
+}
