@@ -28,10 +28,10 @@ public class UICommunicator : MonoSingleton<UICommunicator>
         if (Str == "1")
         {
             UIManage.Instance.GetPanel("MainPanel").Show();
-            LoadingPanel obj = UIManage.Instance.GetPanel("LoadingPanel") as LoadingPanel;
-            if (obj != null)
+            LoadingPanel loadingPanel = UIManage.Instance.GetPanel("LoadingPanel") as LoadingPanel;
+            if (loadingPanel != null)
             {
-                obj.Hide();
+                loadingPanel.Hide();
             }
 
         }
@@ -41,14 +41,14 @@ public class UICommunicator : MonoSingleton<UICommunicator>
         }
         else if (Str == "3")
         {
-            TurnTablePanel t = UIManage.Instance.GetPanel("TurnTablePanel") as TurnTablePanel;
+            TurnTablePanel turnTablePanel = UIManage.Instance.GetPanel("TurnTablePanel") as TurnTablePanel;
             // A free spin is consumed only while the counter is above zero, so it never goes
             // negative.
-            if (t != null && PlayerData.Instance.freeTurnTableTimes >0)
+            if (turnTablePanel != null && PlayerData.Instance.freeTurnTableTimes >0)
             {
                 PlayerData.Instance.freeTurnTableTimes--;
-                t.SetFreeText();
-                t.SetTurn(true);
+                turnTablePanel.SetFreeText();
+                turnTablePanel.SetTurn(true);
             }
         }
         else if (Str == "4")
@@ -89,11 +89,11 @@ public class UICommunicator : MonoSingleton<UICommunicator>
         }
         else if (Str == "9")
         {
-            MainPanel mGamePanel = UIManage.Instance.GetPanel("MainPanel") as MainPanel;
-            if (mGamePanel != null)
+            MainPanel mMainPanel = UIManage.Instance.GetPanel("MainPanel") as MainPanel;
+            if (mMainPanel != null)
             {
                 // Grants the car two levels below CarMaxLevel.
-                mGamePanel._scGame.GameAdsCar(PlayerData.Instance.CarMaxLevel - 2);
+                mMainPanel._scGame.GameAdsCar(PlayerData.Instance.CarMaxLevel - 2);
             }
         }
     }
