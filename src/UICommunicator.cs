@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -55,7 +54,7 @@ public class UICommunicator : MonoSingleton<UICommunicator>
         {
             // GetStr holds "id:amount" pairs joined by '|'. For example, "20005:10|20004:50" adds
             // 20 diamonds and 100 money.
-            for (int i = 0; i < PlayerData.Instance.GetStr.Split('|').Count(); i++)
+            for (int i = 0; i < PlayerData.Instance.GetStr.Split('|').Length; i++)
             {
                 if (PlayerData.Instance.GetStr.Split('|')[i].Split(':')[0] == "20005")
                 {
